@@ -76,4 +76,18 @@ public class TimelineTests
 		timeline.Apply(skeleton, 0, 0.5f, null, 1);
 		Assert.Equal(new float[] { 4, 20 }, slot.AttachmentVertices);
 	}
+
+	[Fact]
+	public void FFDTimelineDoesNotMixFromAFreshBuffer()
+	{
+		Attachment mesh = new Attachment("mesh");
+		Skeleton skeleton = Skeleton(out _, out Slot slot, mesh);
+		FFDTimeline timeline = Deform(mesh);
+
+		timeline.Apply(skeleton, 0, 0.5f, null, 0.5f);
+		Assert.Equal(new float[] { 2, 15 }, slot.AttachmentVertices);
+
+		timeline.Apply(skeleton, 0, 1, null, 0.5f);
+		Assert.Equal(new float[] { 3, 17.5f }, slot.AttachmentVertices);
+	}
 }

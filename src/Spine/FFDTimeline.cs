@@ -58,13 +58,13 @@ namespace Spine
 			int vertexCount = frameVertices[0].Length;
 
 			float[] verticesArray = slot.attachmentVertices;
+			if (verticesArray.Length != vertexCount) alpha = 1; // Don't mix from uninitialized slot vertices.
 			// The buffer is replaced only when too short. A longer one is reused, and
 			// attachmentVerticesCount marks how much of it is in use.
 			if (verticesArray.Length < vertexCount) {
 				verticesArray = new float[vertexCount];
 				slot.attachmentVertices = verticesArray;
 			}
-			if (verticesArray.Length != vertexCount) alpha = 1; // Don't mix from uninitialized slot vertices.
 			slot.attachmentVerticesCount = vertexCount;
 			
 			// One time per frame, so frames.Length - 1 is also the last vertex array's index.

@@ -63,7 +63,7 @@ public class LuuStatic : MonoBehaviour
 	
 	/// <summary>
 	/// Static initialisers run in textual order and scale is declared later, so this reads scale as
-	/// 0 and gives -0 until SwipesPage.Start assigns it.
+	/// 0 and gives -0 until SwipesPage.Start assigns both scale and khoangCach.
 	/// </summary>
 	public static float khoangCach=-6.8f*scale;
 	

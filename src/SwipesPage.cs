@@ -32,6 +32,7 @@ public class SwipesPage : MonoBehaviour {
 		float xs=Screen.width;
 		float ys=Screen.height;
 		float lantheo=(ym*xs)/(ys*xm);
+		LuuStatic.scale=lantheo;
 		LuuStatic.khoangCach=-6.8f*lantheo;
 		
 		// Pages are laid out to the right of the container at equal spacing, so the container

@@ -80,7 +80,10 @@ namespace UnityEngine
 		/// </summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in scene) go.destroyed = true;
+			foreach (GameObject go in scene) {
+				go.destroyed = true;
+				foreach (Component c in go.components) c.destroyed = true;
+			}
 			scene.Clear(); behaviours.Clear(); toStart.Clear(); toDestroy.Clear(); toLoad.Clear(); invokes.Clear();
 			pressed = hovered = null;
 			Input.held = Input.wasHeld = false;
@@ -269,15 +272,11 @@ namespace UnityEngine
 		/// named "name(Clone)"; public fields are copied, and those that point into the copied
 		/// hierarchy point into the copy.
 		/// </summary>
-		internal static GameObject Clone(GameObject original, Quaternion? rotation, Vector3 position = default(Vector3))
+		internal static GameObject Clone(GameObject original)
 		{
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>();
 			GameObject copy = CloneTree(original, null, map);
 			copy.name = original.name + "(Clone)";
-			if (rotation.HasValue) {
-				copy.transform.position = position;
-				copy.transform.eulerAngles = rotation.Value.eulerAngles;
-			}
 			foreach (KeyValuePair<Object, Object> pair in map)
 				if (pair.Value is MonoBehaviour mb) Remap(mb, map);
 			return copy;

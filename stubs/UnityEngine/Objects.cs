@@ -31,16 +31,17 @@ namespace UnityEngine
 		public override bool Equals(object other) { return ReferenceEquals(this, other); }
 		public override int GetHashCode() { return base.GetHashCode(); }
 
-		public static Object Instantiate(Object original) { return Engine.Clone((GameObject)AsGameObject(original), null); }
+		public static Object Instantiate(Object original) { return Engine.Clone((GameObject)original); }
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			return Engine.Clone((GameObject)AsGameObject(original), new Quaternion?(rotation), position);
+			GameObject copy = Engine.Clone((GameObject)original);
+			copy.transform.position = position;
+			copy.transform.eulerAngles = rotation.eulerAngles;
+			return copy;
 		}
 
 		public static void Destroy(Object obj) { Engine.Destroy(obj); }
-
-		private static Object AsGameObject(Object o) { return o is Component c ? c.gameObject : o; }
 	}
 
 	public sealed class GameObject : Object

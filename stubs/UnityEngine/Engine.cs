@@ -20,7 +20,7 @@ namespace UnityEngine
 		internal static readonly List<GameObject> scene = new List<GameObject>();
 		static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
 		static readonly List<MonoBehaviour> toStart = new List<MonoBehaviour>();
-		static readonly List<Object> toDestroy = new List<Object>();
+		static readonly List<GameObject> toDestroy = new List<GameObject>();
 		static readonly List<KeyValuePair<string, bool>> toLoad = new List<KeyValuePair<string, bool>>();
 		static readonly List<Invocation> invokes = new List<Invocation>();
 		static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
@@ -80,11 +80,8 @@ namespace UnityEngine
 		/// </summary>
 		public static void Reset()
 		{
-			foreach (GameObject go in scene) {
-				go.destroyed = true;
-				foreach (Component c in go.components) c.destroyed = true;
-			}
-			scene.Clear(); behaviours.Clear(); toStart.Clear(); toDestroy.Clear(); toLoad.Clear(); invokes.Clear();
+			foreach (GameObject go in scene.ToArray()) DestroyNow(go);
+			behaviours.Clear(); toStart.Clear(); toDestroy.Clear(); toLoad.Clear(); invokes.Clear();
 			pressed = hovered = null;
 			Input.held = Input.wasHeld = false;
 			Input.keys.Clear();
@@ -116,9 +113,9 @@ namespace UnityEngine
 			foreach (MonoBehaviour mb in behaviours.ToArray()) if (Runs(mb) && mb.started) Send(mb, "Update");
 			RunInvokes();
 			while (toDestroy.Count > 0) {
-				Object o = toDestroy[0];
+				GameObject go = toDestroy[0];
 				toDestroy.RemoveAt(0);
-				DestroyNow(o);
+				DestroyNow(go);
 			}
 			while (toLoad.Count > 0) {
 				KeyValuePair<string, bool> load = toLoad[0];
@@ -238,19 +235,15 @@ namespace UnityEngine
 
 		internal static void Destroy(Object obj)
 		{
-			if (obj) toDestroy.Add(obj);
+			if (obj) toDestroy.Add((GameObject)obj);
 		}
 
-		static void DestroyNow(Object obj)
+		/// <summary>
+		/// The scripts destroy whole objects only; the children go with them.
+		/// </summary>
+		static void DestroyNow(GameObject go)
 		{
-			if (!obj) return;
-			if (obj is Component c && !(c is Transform)) {
-				c.destroyed = true;
-				c.gameObject.components.Remove(c);
-				if (c is MonoBehaviour mb) behaviours.Remove(mb);
-				return;
-			}
-			GameObject go = obj as GameObject ?? ((Component)obj).gameObject;
+			if (!go) return;
 			foreach (Transform t in go.transform.children.ToArray()) DestroyNow(t.gameObject);
 			go.destroyed = true;
 			foreach (Component comp in go.components) {

@@ -23,7 +23,7 @@ public static class Host
 		if (w.Length == 0) return;
 		float[] n = new float[w.Length - 1];
 		for (int i = 1; i < w.Length; i++)
-			if (!float.TryParse(w[i], NumberStyles.Float, inv, out n[i - 1]) && w[0] != "key") n = null;
+			if (!float.TryParse(w[i], NumberStyles.Float, inv, out n[i - 1]) && w[0] != "key") { n = null; break; }
 		if (n == null || !Run(w, n, output)) output.WriteLine("? " + line + "  (click X Y | drag X1 Y1 X2 Y2 ... | key Escape | wait SECONDS | show | prefs)");
 	}
 

@@ -111,14 +111,46 @@ public class BoardTests
 	[Fact]
 	public void MovesMinimumLevelAndCompletionAfterPartOfAStage()
 	{
-		Stage(5, 2);
-		Draw("0,0 0,1 0,2 0,3 1,3");
+		Stage(5, 1);
+		Draw("0,1 0,2 0,3 0,4 1,4");
 		Assert.Equal("Number/1", Sprite("Moves0"));
-		Assert.Equal(4, LuuStatic.soMoveNhoNhat);
-		Assert.Equal("Number/2", Sprite("Level0"));
+		Assert.Equal(5, LuuStatic.soMoveNhoNhat);
+		Assert.Equal("Number/1", Sprite("Level0"));
 		Assert.Equal("Number/0", Sprite("Level1"));
-		Assert.Equal(0.31f, Find("CompletionBar").transform.localScale.x, 3);
+		Assert.Equal("Number/0", Sprite("Level2"));
+		Assert.Equal(0.35f, Find("CompletionBar").transform.localScale.x, 3);
 		Assert.Null(Find("FirstInResult(Clone)"));
+	}
+
+	[Fact]
+	public void AStageLeftUnfinishedLeavesNoCountsToTheNextBoard()
+	{
+		Stage(5, 1);
+		Draw("0,0 1,0");
+		Do("key Escape", "key Escape", "click 0 1", "wait 1");
+		Assert.Equal("Connect", Scene);
+		SolveStage1();
+		Assert.Equal("Number/5", Sprite("Moves0"));
+		Assert.Equal("Number/5", Sprite("ResultMoves0"));
+		Assert.Equal("Number/5", Sprite("ResultMoves3"));
+		Assert.NotNull(Find("Star3(Clone)"));
+		Assert.Equal(3, Pref("5001"));
+	}
+
+	[Fact]
+	public void Stage100OfAColumnMovesToTheNextColumnWithTheResultAndItsSound()
+	{
+		Stage(5, 100);
+		Draw("0,4 0,3 1,3 2,3 3,3 4,3 4,4");
+		Draw("1,1 1,2 1,3 1,4 2,4 3,4 3,3 3,2 3,1 3,0");
+		Draw("0,2 0,1 0,0 1,0 2,0 2,1 2,2");
+		Draw("4,2 4,1 4,0 3,0");
+		Assert.NotNull(Find("FirstInResult(Clone)"));
+		Assert.Equal(1, Count("ResultSound(Clone)"));
+		Assert.Equal(6, Pref("Colum"));
+		Assert.Equal(1, Pref("Level"));
+		Assert.Equal(3, Pref("5100"));
+		Assert.True(LuuStatic.isKhoa);
 	}
 
 	[Fact]

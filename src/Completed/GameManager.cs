@@ -17,6 +17,7 @@ namespace Completed{
 		private int levelPhu;
 
 		void  Start () {
+			luuStaticScript.ResetStatic();
 
 			// A saved column count of 4 or less, which includes a first run with nothing saved,
 			// restarts at a 5-wide board at level 1; soColum is indexed by columPhu-5, so it needs
@@ -97,7 +98,7 @@ namespace Completed{
 			int viTriBatDau=vtBatDauMang;
 			if(min==0){
 				giaTriHienThi=LuuStatic.countMovePlay;
-			}else if(min==1){
+			}else if(vtBatDauMang==3){
 				giaTriHienThi=LuuStatic.countMoveMin;
 				// The minimum is half of countMoveMin, rounded up, e.g. 7 gives 4 and 8 gives 4.
 				if(giaTriHienThi%2==1){
@@ -124,8 +125,8 @@ namespace Completed{
 			Sprite spriteSoTram= Resources.Load(duongDan+soHangTram,typeof(Sprite)) as Sprite ;
 			
 			// Slots 4 to 6 mean a percentage, which goes to the scale bar instead of digit
-			// sprites; a min of 1 never reaches the digit slots.
-			if(min!=1 && vtBatDauMang!=4 && vtBatDauMang!=5 && vtBatDauMang!=6){
+			// sprites; the minimum (slot 3) is not drawn during play.
+			if(vtBatDauMang!=3 && vtBatDauMang!=4 && vtBatDauMang!=5 && vtBatDauMang!=6){
 				viTriHThiSoMove[viTriBatDau].GetComponent<SpriteRenderer>().sprite=spriteSoDon;	
 				viTriHThiSoMove[viTriBatDau+1].GetComponent<SpriteRenderer>().sprite=spriteSoChuc;	
 				viTriHThiSoMove[viTriBatDau+2].GetComponent<SpriteRenderer>().sprite=spriteSoTram;
@@ -297,6 +298,9 @@ namespace Completed{
 				//hien thi bang ket qua
 				GameObject mainCamera = GameObject.Find("Main Camera");
 				Instantiate(manuFirtInResult,new Vector3(mainCamera.transform.position.x,mainCamera.transform.position.y,10f),Quaternion.identity);
+				
+				// Am thanh ket thuc
+				Instantiate(soundResult,transform.position,Quaternion.identity);
 				
 			}
 		}

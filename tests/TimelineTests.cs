@@ -51,9 +51,11 @@ public class TimelineTests
 		Assert.Equal(9, bone.ScaleY, 3);
 	}
 
-	static FFDTimeline Deform(Attachment attachment)
+	static FFDTimeline Deform(out Skeleton skeleton, out Slot slot)
 	{
-		FFDTimeline timeline = new FFDTimeline(2) { Attachment = attachment };
+		Attachment mesh = new Attachment("mesh");
+		skeleton = Skeleton(out _, out slot, mesh);
+		FFDTimeline timeline = new FFDTimeline(2) { Attachment = mesh };
 		timeline.SetFrame(0, 0, new float[] { 0, 10 });
 		timeline.SetFrame(1, 1, new float[] { 4, 20 });
 		return timeline;
@@ -62,9 +64,7 @@ public class TimelineTests
 	[Fact]
 	public void FFDTimelineDeformsOnlyItsOwnAttachment()
 	{
-		Attachment mesh = new Attachment("mesh");
-		Skeleton skeleton = Skeleton(out _, out Slot slot, mesh);
-		FFDTimeline timeline = Deform(mesh);
+		FFDTimeline timeline = Deform(out Skeleton skeleton, out Slot slot);
 
 		timeline.Apply(skeleton, 0, 0.25f, null, 1);
 		Assert.Equal(new float[] { 1, 12.5f }, slot.AttachmentVertices);
@@ -80,9 +80,7 @@ public class TimelineTests
 	[Fact]
 	public void FFDTimelineDoesNotMixFromAFreshBuffer()
 	{
-		Attachment mesh = new Attachment("mesh");
-		Skeleton skeleton = Skeleton(out _, out Slot slot, mesh);
-		FFDTimeline timeline = Deform(mesh);
+		FFDTimeline timeline = Deform(out Skeleton skeleton, out Slot slot);
 
 		timeline.Apply(skeleton, 0, 0.5f, null, 0.5f);
 		Assert.Equal(new float[] { 2, 15 }, slot.AttachmentVertices);

@@ -8,6 +8,7 @@ public class HelpClickDown : MonoBehaviour
 	{
 		// A 0.2 s delay so the click that opened help does not dismiss it at once.
 		t = Time.time + 0.2f;
+		LuuStatic.isKhoaHelp = true;
 	}
 
 	void Update()

@@ -13,6 +13,7 @@ public class BoardTests
 		Start(("Colum", colum), ("Level", level));
 		Do("click 0 1", "wait 1");
 		Assert.Equal("Connect", Scene);
+		Do("click 6 6");
 	}
 
 	static MauThayDoi Piece(string name) => Find(name).GetComponent<MauThayDoi>();
@@ -127,7 +128,7 @@ public class BoardTests
 	{
 		Stage(5, 1);
 		Draw("0,0 1,0");
-		Do("key Escape", "key Escape", "click 0 1", "wait 1");
+		Do("key Escape", "key Escape", "click 0 1", "wait 1", "click 6 6");
 		Assert.Equal("Connect", Scene);
 		SolveStage1();
 		Assert.Equal("Number/5", Sprite("Moves0"));
@@ -174,14 +175,19 @@ public class BoardTests
 	[Fact]
 	public void HelpFollowsTheCameraAndGoesOnATapAndTheHintOnTheFirstDrag()
 	{
-		Stage(5, 1);
+		Start(("Colum", 5), ("Level", 1));
+		Do("click 0 1", "wait 1");
 		Assert.Equal(2.4f, Find("Help").transform.position.x, 3);
 		Assert.Equal(1.52f, Find("Help").transform.position.y, 3);
-		Do("click 6 6");
+		Draw("0,0 1,0 2,0");
 		Assert.Null(Find("Help"));
+		Assert.Null(Find("1802"));
+		Assert.Equal("Number/0", Sprite("Moves0"));
 		Assert.NotNull(Find("Fill-2(Clone)"));
 
-		Draw("0,0 1,0");
+		Draw("0,0 1,0 2,0");
+		Assert.NotNull(Find("1802"));
+		Assert.Equal("Number/1", Sprite("Moves0"));
 		Assert.Null(Find("Fill-2(Clone)"));
 	}
 

@@ -6,7 +6,7 @@ public class ResultTests
 	static void Stage1(params (string, int)[] prefs)
 	{
 		Start(prefs);
-		Do("click 0 1", "wait 1");
+		Do("click 0 1", "wait 1", "click 6 6");
 	}
 
 	[Fact]
@@ -47,6 +47,7 @@ public class ResultTests
 		Do("click 0.9 -1.28", "wait 0.1");
 		Assert.Equal("Connect", Scene);
 		Assert.Equal(1, Pref("Level"));
+		Do("wait 0.2", "click 6 6");
 
 		SolveStage1();
 		Do("click 2.4 -1.28", "wait 0.1");
@@ -63,7 +64,7 @@ public class ResultTests
 	public void EscapeGoesToTheLevelScreenOnTheSavedPage()
 	{
 		Start(("Colum", 5), ("Level", 21));
-		Do("click 0 1", "wait 1");
+		Do("click 0 1", "wait 1", "click 6 6");
 		Draw("1,0 0,0 0,1 0,2 1,2 2,2 3,2");
 		Draw("0,3 0,4 1,4 2,4");
 		Draw("1,3 2,3 3,3 3,4");

@@ -10,10 +10,7 @@ public class BoardTests
 	/// </summary>
 	static void Stage(int colum, int level)
 	{
-		Start(("Colum", colum), ("Level", level));
-		Do("click 0 1", "wait 1");
-		Assert.Equal("Connect", Scene);
-		Do("click 6 6");
+		Board(("Colum", colum), ("Level", level));
 	}
 
 	static MauThayDoi Piece(string name) => Find(name).GetComponent<MauThayDoi>();

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using Xunit;
 
 /// <summary>
 /// Runs the game as the example does: its scenes, the engine's frames and typed input.
@@ -33,6 +34,18 @@ static class Play
 		foreach (var field in initial) field.Key.SetValue(null, Copy(field.Value));
 		foreach (var (key, value) in prefs) PlayerPrefs.SetInt(key, value);
 		Host.Start();
+	}
+
+	/// <summary>
+	/// A fresh start with the given PlayerPrefs, then the board that Play opens, given time for its
+	/// delayed checks and its Help overlay tapped away.
+	/// </summary>
+	public static void Board(params (string key, int value)[] prefs)
+	{
+		Start(prefs);
+		Do("click 0 1", "wait 1");
+		Assert.Equal("Connect", Scene);
+		Do("click 6 6");
 	}
 
 	public static void Do(params string[] lines)

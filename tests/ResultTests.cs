@@ -3,23 +3,17 @@ using static Play;
 
 public class ResultTests
 {
-	static void Stage1(params (string, int)[] prefs)
-	{
-		Start(prefs);
-		Do("click 0 1", "wait 1", "click 6 6");
-	}
-
 	[Fact]
 	public void StarsGoByMovesAgainstTheMinimumAndTheBestIsKept()
 	{
-		Stage1(("5001", 3));
+		Board(("5001", 3));
 		Do("click 0 0", "click 0 1.2");
 		SolveStage1();
 		Assert.NotNull(Find("Star2(Clone)"));
 		Assert.Null(Find("Star3(Clone)"));
 		Assert.Equal(3, Pref("5001"));
 
-		Stage1();
+		Board();
 		Do("click 0 0", "click 0 1.2", "click 0 0", "click 0 1.2", "click 0 0", "click 0 1.2");
 		SolveStage1();
 		Assert.NotNull(Find("Star1(Clone)"));
@@ -30,7 +24,7 @@ public class ResultTests
 	[Fact]
 	public void AStarsSoundComesAfterItsDelay()
 	{
-		Stage1();
+		Board();
 		SolveStage1();
 		Assert.Equal(0, Count("StarSound(Clone)"));
 		Do("wait 0.4");
@@ -42,7 +36,7 @@ public class ResultTests
 	[Fact]
 	public void ReplayNextAndChooseLevel()
 	{
-		Stage1();
+		Board();
 		SolveStage1();
 		Do("click 0.9 -1.28", "wait 0.1");
 		Assert.Equal("Connect", Scene);
@@ -53,7 +47,7 @@ public class ResultTests
 		Do("click 2.4 -1.28", "wait 0.1");
 		Assert.Equal("Number/2", Sprite("Level0"));
 
-		Stage1();
+		Board();
 		SolveStage1();
 		Do("click 3.9 -1.28", "wait 0.1");
 		Assert.Equal("Level", Scene);
@@ -63,8 +57,7 @@ public class ResultTests
 	[Fact]
 	public void EscapeGoesToTheLevelScreenOnTheSavedPage()
 	{
-		Start(("Colum", 5), ("Level", 21));
-		Do("click 0 1", "wait 1", "click 6 6");
+		Board(("Colum", 5), ("Level", 21));
 		Draw("1,0 0,0 0,1 0,2 1,2 2,2 3,2");
 		Draw("0,3 0,4 1,4 2,4");
 		Draw("1,3 2,3 3,3 3,4");

@@ -16,9 +16,9 @@ public class ButtonManu : MonoBehaviour {
 	
 	void Update () 
 	{
-		// Any ButtonManu in the scene reloads Play while Escape is held, and sets the flag so the
+		// Any ButtonManu in the scene reloads Play when Escape goes down, and sets the flag so the
 		// menu animation replays there.
-		if(Input.GetKey(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape))
 		{
 			LuuStatic.isActiveManuSencePlay=true;
 			Application.LoadLevel("Play");

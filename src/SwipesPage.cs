@@ -81,7 +81,7 @@ public class SwipesPage : MonoBehaviour {
 	/// </summary>
 	private void ViTriXuatHien()
 	{
-		i=1;
+		i=0;
 		Debug.Log("SenLenvel: "+PlayerPrefs.GetInt("Level"));
 		if(PlayerPrefs.GetInt("Level")>=1 && PlayerPrefs.GetInt("Level")<=20)
 		{
@@ -106,6 +106,7 @@ public class SwipesPage : MonoBehaviour {
 		capSoCong=LuuStatic.khoangCach;
 		transform.position=new Vector3(capSoCong*i,0,0);
 		ControllerSenceLevel.instance.hienThiChamCham(transform.position.x);
+		isGoiChu=true;
 		Instantiate(chu, new Vector3(0,chu.transform.position.y,0),  Quaternion.identity);
 		Instantiate(MauToiDan, new Vector3(0,0,0),  Quaternion.identity);
 		// Cleared so the jump runs once and normal swiping resumes on the next frame.

@@ -68,6 +68,10 @@ public class BoardTests
 	public void Stage72TheBridgeTakesTheColourCrossingAlongX()
 	{
 		Stage(5, 72);
+		Draw("3,3 3,2 3,1 2,1 1,1 0,1 0,0");
+		Do("click 1.2 1.2");
+		Assert.Null(Find("1"));
+		Assert.NotNull(Find("21"));
 		Draw("0,0 0,1 1,1 2,1 3,1 3,2 3,3");
 		Assert.Equal(2, Find("CauDeToMau1").GetComponent<ToMau>().mau);
 		Draw("3,0 2,0 1,0 1,1 1,2 1,3 1,4");
@@ -112,7 +116,7 @@ public class BoardTests
 		Stage(5, 1);
 		Draw("0,1 0,2 0,3 0,4 1,4");
 		Assert.Equal("Number/1", Sprite("Moves0"));
-		Assert.Equal(5, LuuStatic.soMoveNhoNhat);
+		Assert.Equal("Number/5", Sprite("Minimum0"));
 		Assert.Equal("Number/1", Sprite("Level0"));
 		Assert.Equal("Number/0", Sprite("Level1"));
 		Assert.Equal("Number/0", Sprite("Level2"));

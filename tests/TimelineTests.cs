@@ -78,7 +78,7 @@ public class TimelineTests
 	}
 
 	[Fact]
-	public void FFDTimelineDoesNotMixFromAFreshBuffer()
+	public void FFDTimelineMixesOnlyIntoVerticesInUse()
 	{
 		FFDTimeline timeline = Deform(out Skeleton skeleton, out Slot slot);
 
@@ -87,5 +87,10 @@ public class TimelineTests
 
 		timeline.Apply(skeleton, 0, 1, null, 0.5f);
 		Assert.Equal(new float[] { 3, 17.5f }, slot.AttachmentVertices);
+
+		slot.AttachmentVertices = new float[] { 0, 0, 7, 7 };
+		timeline.Apply(skeleton, 0, 1, null, 1);
+		timeline.Apply(skeleton, 0, 0, null, 0.5f);
+		Assert.Equal(new float[] { 2, 15, 7, 7 }, slot.AttachmentVertices);
 	}
 }

@@ -40,8 +40,9 @@ public static class Host
 			return true;
 		case "key" when w.Length == 2 && w[1] == "Escape":
 			Engine.SetKey(KeyCode.Escape, true);
-			Engine.Frame();
+			Engine.Frames(0.1f);
 			Engine.SetKey(KeyCode.Escape, false);
+			Engine.Frame();
 			return true;
 		case "wait" when n.Length == 1:
 			Engine.Frames(n[0]);

@@ -418,7 +418,7 @@ namespace Completed
         /// </summary>
         private bool isDuocOver()
         {
-
+            isChiDeTruongHopMauToLuotVaoLan2 = false;
             GameObject nho = GameObject.Find("" + vTriThis);
             if (!nho && LuuStatic.mauDuocChon == mauHienThi)
             {
@@ -464,8 +464,8 @@ namespace Completed
             {
                 if (LuuStatic.mauDuocChon > 10)
                 {
-                    // This is set before the position check, so it can stay true even when the
-                    // method returns false. OnMouseOver clears it only on an accepted entry.
+                    // This is set before the position check. A refused entry leaves it true only
+                    // until the next check, which clears it first.
                     isChiDeTruongHopMauToLuotVaoLan2 = true;
                     if (vTriThis == LuuStatic.viTriDuocClickTiep[1])
                     {

@@ -299,7 +299,6 @@ namespace Completed
 				if (XacDinhHuongDenCauTrenDuoiLaTrue ()) {
 					Debug.Log ("TrenDuoi");
 
-					Instantiate (soundOver, transform.position, Quaternion.identity);
 					isStay = true;
 
 					// Direction is set before HienThiMau because a new piece reads huongDi in its
@@ -474,8 +473,8 @@ namespace Completed
 				if (cauToMauScript.mau != 0 
 					&& cauToMauScript.mau == mau1Script.mau 
 					&& cauToMauScript.mau == mau2Script.mau 
-					&& mau1Script.thuTu < mau2Script.thuTu ) {
-					gameManagerScript.DesTroyHienThiMau (mau2Script.thuTu, 0, mau2Script.mau);
+					&& mau1Script.thuTu != mau2Script.thuTu ) {
+					gameManagerScript.DesTroyHienThiMau (Mathf.Max (mau1Script.thuTu, mau2Script.thuTu), 0, mau2Script.mau);
 				}
 			}
 		}

@@ -125,8 +125,8 @@ namespace Completed{
 			Sprite spriteSoTram= Resources.Load(duongDan+soHangTram,typeof(Sprite)) as Sprite ;
 			
 			// Slots 4 to 6 mean a percentage, which goes to the scale bar instead of digit
-			// sprites; the minimum (slot 3) is not drawn during play.
-			if(vtBatDauMang!=3 && vtBatDauMang!=4 && vtBatDauMang!=5 && vtBatDauMang!=6){
+			// sprites.
+			if(vtBatDauMang!=4 && vtBatDauMang!=5 && vtBatDauMang!=6){
 				viTriHThiSoMove[viTriBatDau].GetComponent<SpriteRenderer>().sprite=spriteSoDon;	
 				viTriHThiSoMove[viTriBatDau+1].GetComponent<SpriteRenderer>().sprite=spriteSoChuc;	
 				viTriHThiSoMove[viTriBatDau+2].GetComponent<SpriteRenderer>().sprite=spriteSoTram;
@@ -385,11 +385,12 @@ namespace Completed{
 			LuuStatic.viTriBatDauDes = x*10+y;
 			// Colours above 10 all use the prefab at index 10, so mauDuongDiHienThi needs at least
 			// 11 entries.
+			int mauHienThi = mau;
 			if(mau>10){
-				mau = 10;
+				mauHienThi = 10;
 			}
 			
-			Instantiate(mauDuongDiHienThi[mau],new Vector3(x*LuuStatic.kieuScale/LuuStatic.VITRI_MAU,y*LuuStatic.kieuScale / LuuStatic.VITRI_MAU,0),Quaternion.Euler(0f,0f,LuuStatic.huongDi));
+			Instantiate(mauDuongDiHienThi[mauHienThi],new Vector3(x*LuuStatic.kieuScale/LuuStatic.VITRI_MAU,y*LuuStatic.kieuScale / LuuStatic.VITRI_MAU,0),Quaternion.Euler(0f,0f,LuuStatic.huongDi));
 			
 			KiemTraResetMauTrenCau(mau,x*10+y,LuuStatic.thuTuMau[mau],1);
 			

@@ -58,7 +58,7 @@ namespace Spine
 			int vertexCount = frameVertices[0].Length;
 
 			float[] verticesArray = slot.attachmentVertices;
-			if (verticesArray.Length != vertexCount) alpha = 1; // Don't mix from uninitialized slot vertices.
+			if (slot.attachmentVerticesCount != vertexCount) alpha = 1; // Don't mix from uninitialized slot vertices.
 			// The buffer is replaced only when too short. A longer one is reused, and
 			// attachmentVerticesCount marks how much of it is in use.
 			if (verticesArray.Length < vertexCount) {

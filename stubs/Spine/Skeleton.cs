@@ -63,7 +63,7 @@ namespace Spine
 		internal float[] attachmentVertices = new float[0];
 		internal int attachmentVerticesCount;
 
-		public Attachment Attachment { get { return attachment; } set { attachment = value; } }
+		public Attachment Attachment { get { return attachment; } set { attachment = value; attachmentVerticesCount = 0; } }
 		public float[] AttachmentVertices { get { return attachmentVertices; } set { attachmentVertices = value; } }
 	}
 

@@ -84,7 +84,7 @@ namespace UnityEngine
 			behaviours.Clear(); toStart.Clear(); toDestroy.Clear(); toLoad.Clear(); invokes.Clear();
 			pressed = hovered = null;
 			Input.held = Input.wasHeld = false;
-			Input.keys.Clear();
+			Input.keys.Clear(); Input.keysWas.Clear(); Input.keysDown.Clear();
 			Time.time = 0f;
 			Application.loadedLevelName = null;
 			PlayerPrefs.DeleteAll();
@@ -106,6 +106,10 @@ namespace UnityEngine
 			Input.down = Input.held && !Input.wasHeld;
 			Input.up = !Input.held && Input.wasHeld;
 			Input.wasHeld = Input.held;
+			Input.keysDown.Clear();
+			foreach (KeyCode key in Input.keys) if (!Input.keysWas.Contains(key)) Input.keysDown.Add(key);
+			Input.keysWas.Clear();
+			Input.keysWas.UnionWith(Input.keys);
 
 			MouseEvents();
 			StartNew();
@@ -327,7 +331,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		internal static bool held, wasHeld, down, up;
-		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysWas = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>();
 
 		public static Vector3 mousePosition;
 
@@ -335,6 +339,7 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
 		public static bool GetMouseButton(int button) { return button == 0 && held; }
 		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 	}
 
 	public static class Application

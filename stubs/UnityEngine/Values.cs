@@ -65,6 +65,7 @@ namespace UnityEngine
 	{
 		public static float Abs(float f) { return Math.Abs(f); }
 		public static int Abs(int value) { return Math.Abs(value); }
+		public static int Max(int a, int b) { return Math.Max(a, b); }
 	}
 
 	public static class Debug

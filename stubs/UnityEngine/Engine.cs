@@ -84,7 +84,7 @@ namespace UnityEngine
 			behaviours.Clear(); toStart.Clear(); toDestroy.Clear(); toLoad.Clear(); invokes.Clear();
 			pressed = hovered = null;
 			Input.held = Input.wasHeld = false;
-			Input.keys.Clear(); Input.keysWas.Clear(); Input.keysDown.Clear();
+			Input.keys.Clear(); Input.keysWas.Clear();
 			Time.time = 0f;
 			Application.loadedLevelName = null;
 			PlayerPrefs.DeleteAll();
@@ -97,7 +97,7 @@ namespace UnityEngine
 
 		/// <summary>
 		/// One frame: input, mouse events, Starts, FixedUpdate and Update, due invokes, destroys,
-		/// then a requested scene load.
+		/// then a requested scene load; the keys held are kept for the next frame's GetKeyDown.
 		/// </summary>
 		public static void Frame()
 		{
@@ -106,10 +106,6 @@ namespace UnityEngine
 			Input.down = Input.held && !Input.wasHeld;
 			Input.up = !Input.held && Input.wasHeld;
 			Input.wasHeld = Input.held;
-			Input.keysDown.Clear();
-			foreach (KeyCode key in Input.keys) if (!Input.keysWas.Contains(key)) Input.keysDown.Add(key);
-			Input.keysWas.Clear();
-			Input.keysWas.UnionWith(Input.keys);
 
 			MouseEvents();
 			StartNew();
@@ -131,6 +127,8 @@ namespace UnityEngine
 				if (!scenes.TryGetValue(load.Key, out Action build)) throw new InvalidOperationException("No scene named " + load.Key);
 				build();
 			}
+			Input.keysWas.Clear();
+			Input.keysWas.UnionWith(Input.keys);
 		}
 
 		static bool Runs(MonoBehaviour mb) { return !mb.destroyed && mb.enabled && mb.gameObject.activeInHierarchy; }
@@ -331,7 +329,7 @@ namespace UnityEngine
 	public static class Input
 	{
 		internal static bool held, wasHeld, down, up;
-		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysWas = new HashSet<KeyCode>(), keysDown = new HashSet<KeyCode>();
+		internal static readonly HashSet<KeyCode> keys = new HashSet<KeyCode>(), keysWas = new HashSet<KeyCode>();
 
 		public static Vector3 mousePosition;
 
@@ -339,7 +337,7 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
 		public static bool GetMouseButton(int button) { return button == 0 && held; }
 		public static bool GetKey(KeyCode key) { return keys.Contains(key); }
-		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
+		public static bool GetKeyDown(KeyCode key) { return keys.Contains(key) && !keysWas.Contains(key); }
 	}
 
 	public static class Application

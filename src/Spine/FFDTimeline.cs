@@ -85,7 +85,7 @@ namespace Spine
 			float frameTime = frames[frameIndex];
 			float percent = 1 - (time - frameTime) / (frames[frameIndex - 1] - frameTime);
 			// The curve segment is frameIndex - 1, one entry per frame.
-			percent = GetCurvePercent(frameIndex + - 1, percent < 0 ? 0 : (percent > 1 ? 1 : percent));
+			percent = GetCurvePercent(frameIndex - 1, percent < 0 ? 0 : (percent > 1 ? 1 : percent));
 
 			float[] prevVertices = frameVertices[frameIndex - 1];
 			float[] nextVertices = frameVertices[frameIndex];

@@ -118,7 +118,7 @@ namespace Completed {
                 if(!LuuStatic.isKhoa)
                 {
                     ThongSoMauDuocChon1(MauChapNhan);
-                    GameObject soundClick = Instantiate(soundClickDown,transform.position,Quaternion.identity) as GameObject;
+                    Instantiate(soundClickDown,transform.position,Quaternion.identity);
                     LuuStatic.mauDuocChon = MauChapNhan;
                     LuuStatic.viTriMouse = vTriThis;
                     LuuStatic.isMauTo = false;
@@ -231,7 +231,7 @@ namespace Completed {
                         // nothing here cancels it; the direct call before it applies the result at
                         // once.
                         InvokeRepeating("FixLoiKhiCuoiCungChamVaoNutMau2",0,0.1f);
-                        GameObject soundClick = Instantiate(soundOver,transform.position,Quaternion.identity) as GameObject;
+                        Instantiate(soundOver,transform.position,Quaternion.identity);
                         Debug.Log("Truong hop mau xuat phat tu 1 mau nho VD mau xanh [chonmau2]");
                         // When both component paths are already present, the node's own
                         // mixed-color display is cleared before the new segment is shown.

@@ -95,7 +95,6 @@ namespace Completed{
 		public void  hienThiMove ( int min ,   int vtBatDauMang  ){
 			int giaTriHienThi;
 			//so tren cung laf so move con so duoi cung la so phan tram da hoan thanh
-			int viTriBatDau=vtBatDauMang;
 			if(min==0){
 				giaTriHienThi=LuuStatic.countMovePlay;
 			}else if(vtBatDauMang==3){
@@ -127,9 +126,9 @@ namespace Completed{
 			// Slots 4 to 6 mean a percentage, which goes to the scale bar instead of digit
 			// sprites.
 			if(vtBatDauMang!=4 && vtBatDauMang!=5 && vtBatDauMang!=6){
-				viTriHThiSoMove[viTriBatDau].GetComponent<SpriteRenderer>().sprite=spriteSoDon;	
-				viTriHThiSoMove[viTriBatDau+1].GetComponent<SpriteRenderer>().sprite=spriteSoChuc;	
-				viTriHThiSoMove[viTriBatDau+2].GetComponent<SpriteRenderer>().sprite=spriteSoTram;
+				viTriHThiSoMove[vtBatDauMang].GetComponent<SpriteRenderer>().sprite=spriteSoDon;	
+				viTriHThiSoMove[vtBatDauMang+1].GetComponent<SpriteRenderer>().sprite=spriteSoChuc;	
+				viTriHThiSoMove[vtBatDauMang+2].GetComponent<SpriteRenderer>().sprite=spriteSoTram;
 			}else if(vtBatDauMang==4 ||vtBatDauMang==5 || vtBatDauMang==6 ){
 				LuuStatic.phanTramHoanThanh=min;
 				scalePTHTScript.Scale();

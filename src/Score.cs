@@ -17,7 +17,7 @@ public class Score : MonoBehaviour
         hienThiMoveAndLevel(0, 0); hienThiMoveAndLevel(1, 3);
         Debug.Log("move min: " + LuuStatic.soMoveNhoNhat + " move play: " + LuuStatic.countMovePlay);
         //loai bio an luon so sao dc tinh
-        float n = ((float)LuuStatic.soMoveNhoNhat / (float)LuuStatic.countMovePlay);
+        float n = (float)LuuStatic.soMoveNhoNhat / LuuStatic.countMovePlay;
         hienThiSao(n);
         // Reset so the next level starts counting from zero.
         LuuStatic.countMovePlay = 0; LuuStatic.soMoveNhoNhat = 0;//dua ve 0 de choi man khac
@@ -55,7 +55,6 @@ public class Score : MonoBehaviour
     public void hienThiMoveAndLevel(int kieu, int vtBatDauMang)
     {
         int n;
-        int vtBatDau = vtBatDauMang;
         if (kieu == 0)//vt ghi so level
         {
 			// Saved Level is one past the level played, and 1 stands for 100. For example, Level
@@ -82,9 +81,9 @@ public class Score : MonoBehaviour
         Sprite spriteChuc = Resources.Load(url + hangChuc, typeof(Sprite)) as Sprite;
         Sprite spriteTram = Resources.Load(url + hangTram, typeof(Sprite)) as Sprite;
 
-        viTriHThiSoMoveAndLevel[vtBatDau].GetComponent<SpriteRenderer>().sprite = spriteDV;
-        viTriHThiSoMoveAndLevel[vtBatDau + 1].GetComponent<SpriteRenderer>().sprite = spriteChuc;
-        viTriHThiSoMoveAndLevel[vtBatDau + 2].GetComponent<SpriteRenderer>().sprite = spriteTram;
+        viTriHThiSoMoveAndLevel[vtBatDauMang].GetComponent<SpriteRenderer>().sprite = spriteDV;
+        viTriHThiSoMoveAndLevel[vtBatDauMang + 1].GetComponent<SpriteRenderer>().sprite = spriteChuc;
+        viTriHThiSoMoveAndLevel[vtBatDauMang + 2].GetComponent<SpriteRenderer>().sprite = spriteTram;
     }
 
     /// <summary>
@@ -118,7 +117,6 @@ public class Score : MonoBehaviour
     public void hienThiMove(int vtBatDauMang)//0 hienThiMove(so^)//3
     {
         int n;
-        int vtBatDau = vtBatDauMang;
         if (vtBatDauMang == 0)
         {
             // Repeats the clamp from Start, so a direct call also shows at least the minimum.
@@ -145,35 +143,35 @@ public class Score : MonoBehaviour
         // Only the units digit of the minimum is set here. For example, 12 sets the sprite for 2.
         if (vtBatDauMang == 3)//hienThiMove(3)
         {
-            viTriHThiSoMove[vtBatDau].GetComponent<SpriteRenderer>().sprite = spriteDV;
+            viTriHThiSoMove[vtBatDauMang].GetComponent<SpriteRenderer>().sprite = spriteDV;
         } 
         else
         {
             if (n < 10)//chi so hien thi tren chi so don vi
             {
-                viTriHThiSoMove[vtBatDau].transform.position = new Vector3(
-                    viTriHThiSoMove[vtBatDau + 2].transform.position.x,
-                    viTriHThiSoMove[vtBatDau].transform.position.y, 0);
+                viTriHThiSoMove[vtBatDauMang].transform.position = new Vector3(
+                    viTriHThiSoMove[vtBatDauMang + 2].transform.position.x,
+                    viTriHThiSoMove[vtBatDauMang].transform.position.y, 0);
 
-                viTriHThiSoMove[vtBatDau].GetComponent<SpriteRenderer>().sprite = spriteDV;//so 1
+                viTriHThiSoMove[vtBatDauMang].GetComponent<SpriteRenderer>().sprite = spriteDV;//so 1
             }
             else if (n < 100)//chi so hien thi tren chi so don vi va hang chuc
             {
-                viTriHThiSoMove[vtBatDau].transform.position = new Vector3(
-                    viTriHThiSoMove[vtBatDau + 1].transform.position.x,
-                    viTriHThiSoMove[vtBatDau].transform.position.y, 0);
-                viTriHThiSoMove[vtBatDau].GetComponent<SpriteRenderer>().sprite = spriteDV;//so 1
+                viTriHThiSoMove[vtBatDauMang].transform.position = new Vector3(
+                    viTriHThiSoMove[vtBatDauMang + 1].transform.position.x,
+                    viTriHThiSoMove[vtBatDauMang].transform.position.y, 0);
+                viTriHThiSoMove[vtBatDauMang].GetComponent<SpriteRenderer>().sprite = spriteDV;//so 1
 
-                viTriHThiSoMove[vtBatDau + 1].transform.position = new Vector3(
-                    viTriHThiSoMove[vtBatDau + 2].transform.position.x,
-                    viTriHThiSoMove[vtBatDau].transform.position.y, 0);
-                viTriHThiSoMove[vtBatDau + 1].GetComponent<SpriteRenderer>().sprite = spriteChuc;//so "2"
+                viTriHThiSoMove[vtBatDauMang + 1].transform.position = new Vector3(
+                    viTriHThiSoMove[vtBatDauMang + 2].transform.position.x,
+                    viTriHThiSoMove[vtBatDauMang].transform.position.y, 0);
+                viTriHThiSoMove[vtBatDauMang + 1].GetComponent<SpriteRenderer>().sprite = spriteChuc;//so "2"
             }
             else//chi so hien thi tren chi so don vi hang chuc va hang tram
             {
-                viTriHThiSoMove[vtBatDau].GetComponent<SpriteRenderer>().sprite = spriteDV;//so 1
-                viTriHThiSoMove[vtBatDau + 1].GetComponent<SpriteRenderer>().sprite = spriteChuc;//so "2"
-                viTriHThiSoMove[vtBatDau + 2].GetComponent<SpriteRenderer>().sprite = spriteTram;//so 1
+                viTriHThiSoMove[vtBatDauMang].GetComponent<SpriteRenderer>().sprite = spriteDV;//so 1
+                viTriHThiSoMove[vtBatDauMang + 1].GetComponent<SpriteRenderer>().sprite = spriteChuc;//so "2"
+                viTriHThiSoMove[vtBatDauMang + 2].GetComponent<SpriteRenderer>().sprite = spriteTram;//so 1
             }
         }
     }

@@ -14,11 +14,9 @@ public class TinhTongSao : MonoBehaviour {
 		PlayerPrefs.SetInt("TongSao",0);
 		int dong = 5;
 		int tongSaoAll = 0;
-		int soMove;
 		for(; dong<=9; dong++) {
 			for(int cot = 1;cot<=100;cot ++) {
-				soMove = PlayerPrefs.GetInt(""+(dong*LuuStatic.LUU_SAO+cot));
-				tongSaoAll +=soMove;
+				tongSaoAll +=PlayerPrefs.GetInt(""+(dong*LuuStatic.LUU_SAO+cot));
 			}
 		}
 		PlayerPrefs.SetInt("TongSao",tongSaoAll);

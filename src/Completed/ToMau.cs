@@ -16,7 +16,7 @@ namespace Completed
         public int vtTrai;
         public int vtPhai;
 
-        int thuTuReset111;
+        int thuTuReset;
 
         float m1, m2, m3;
 
@@ -37,8 +37,7 @@ namespace Completed
                 this.gameObject.name = "CauDeToMau" + LuuStatic.demSoCau;
                 cauCha = LuuStatic.demSoCau;
 
-                ChonTrenCau isoLdCauTrai = theCau.GetComponent<ChonTrenCau>();
-                vTriThis = isoLdCauTrai.vTriThis;
+                vTriThis = theCau.GetComponent<ChonTrenCau>().vTriThis;
             }
 
             // Position number is tens times 10 plus units; the neighbours differ by one in the
@@ -70,13 +69,13 @@ namespace Completed
                 {
                     if (mau == -1)
                     {
-                        thuTuReset111 = mauThuTuDeReset[m];
+                        thuTuReset = mauThuTuDeReset[m];
                     }
                 }
             }
             else
             {
-                if (thuTuReset111 == mauThuTuDeReset[m])
+                if (thuTuReset == mauThuTuDeReset[m])
                 {
                     if (mau == m)
                     {

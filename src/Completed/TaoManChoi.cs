@@ -72,36 +72,34 @@ namespace Completed
 					// Stages 26–50 reuse layouts 1–25 (26 → 1, 50 → 25) with one quarter turn and
 					// the colour shift. Layout 0 is never reused.
 					xoay = 0;
-					// Assigning to level only changes the local copy; the returned value is what
-					// SetupScene uses.
-					return level = level - (26-1);
+					return level - (26-1);
 				}
 				else if(level >=51 && level < 61)
 				{
 					// Stages 51–60 read layouts 26–35 as stored, with the same offset as above (51
 					// → 26, 60 → 35).
 					xoay = KHONGXOAY;
-					return level = level - (26 - 1);
+					return level - (26 - 1);
 				}
 				else if(level >= 61 && level < 71)
 				{
 					// Stages 61–70 read layouts 26–35 again, now with two quarter turns and the
 					// colour shift (61 → 26, 70 → 35).
 					xoay = 1;
-					return level = level - (36 -1);
+					return level - (36 -1);
 				}
 				else if(level >= 71 && level < 86)
 				{
 					// Stages 71–85 read layouts 36–50 as stored (71 → 36, 85 → 50).
 					xoay = KHONGXOAY;
-					return level = level - (36 -1);
+					return level - (36 -1);
 				}
 				else if(level >= 86 && level <= 100)
 				{
 					// Stages 86–100 read layouts 36–50 again with three quarter turns and the
 					// colour shift (86 → 36, 100 → 50).
 					xoay = 2;
-					return level = level - (51 -1);
+					return level - (51 -1);
 				}
 				else
 				{

@@ -267,16 +267,14 @@ namespace Completed
 								// else branch.
 								if(mrs > 0 && mrs < 10)
 								{
-									GameObject toILayout = mau[mrs - 1];
-									GameObject instanceI = Instantiate(toILayout, new Vector3(mhHang,mhCot, 0f), Quaternion.identity) as GameObject;
+									GameObject instanceI = Instantiate(mau[mrs - 1], new Vector3(mhHang,mhCot, 0f), Quaternion.identity) as GameObject;
 									instanceI.transform.SetParent(door);
 								}
 								else
 								{
 									// Every plain path cell, whatever its colour, uses this one
 									// prefab.
-									GameObject toILayoutDouble = mau[9];
-									GameObject blackObject = Instantiate(toILayoutDouble, new Vector3(mhHang,mhCot,0), Quaternion.identity) as GameObject;
+									GameObject blackObject = Instantiate(mau[9], new Vector3(mhHang,mhCot,0), Quaternion.identity) as GameObject;
 									blackObject.transform.SetParent(door);
 								}
 							}
@@ -288,15 +286,13 @@ namespace Completed
 								mrs = mrs*11;
 								// Shared tiles are picked by their full code. doubleMau needs at
 								// least 28 entries, since any unlisted code maps to index 27.
-								GameObject toIDoubleLayout = doubleMau[ChonHaiMau(mrs)];
-								GameObject instanceDobuleI = Instantiate(toIDoubleLayout, new Vector3(mhHang,mhCot,0),Quaternion.identity ) as GameObject;
-								instanceDobuleI.transform.SetParent(door);
+								GameObject instanceDoubleI = Instantiate(doubleMau[ChonHaiMau(mrs)], new Vector3(mhHang,mhCot,0),Quaternion.identity ) as GameObject;
+								instanceDoubleI.transform.SetParent(door);
 							}
 						}
 						else
 						{
-							GameObject toILayout = mau[10];
-							GameObject blackObject = Instantiate(toILayout, new Vector3(mhHang,mhCot,0), Quaternion.identity) as GameObject;
+							GameObject blackObject = Instantiate(mau[10], new Vector3(mhHang,mhCot,0), Quaternion.identity) as GameObject;
 							blackObject.transform.SetParent(door);
 						}
 					}

@@ -627,29 +627,29 @@ namespace Completed
             tmp = GameObject.Find("CauDeToMau1");
             if (tmp)
             {
-                ToMau scriptThanhNgang = tmp.GetComponent<ToMau>();
-                scriptThanhNgang.XuLyMauTo();
+                ToMau toMauScript = tmp.GetComponent<ToMau>();
+                toMauScript.XuLyMauTo();
 
             }
             tmp = GameObject.Find("CauDeToMau2");
             if (tmp)
             {
-                ToMau scriptThanhNgang = tmp.GetComponent<ToMau>();
-                scriptThanhNgang.XuLyMauTo();
+                ToMau toMauScript = tmp.GetComponent<ToMau>();
+                toMauScript.XuLyMauTo();
 
             }
             tmp = GameObject.Find("CauDeToMau3");
             if (tmp)
             {
-                ToMau scriptThanhNgang = tmp.GetComponent<ToMau>();
-                scriptThanhNgang.XuLyMauTo();
+                ToMau toMauScript = tmp.GetComponent<ToMau>();
+                toMauScript.XuLyMauTo();
 
             }
             tmp = GameObject.Find("CauDeToMau4");
             if (tmp)
             {
-                ToMau scriptThanhNgang = tmp.GetComponent<ToMau>();
-                scriptThanhNgang.XuLyMauTo();
+                ToMau toMauScript = tmp.GetComponent<ToMau>();
+                toMauScript.XuLyMauTo();
 
             }
         }
